@@ -1,4 +1,4 @@
-// Plays a frame, left button over cell (1, 1), F2 held; prints shown meshes' initials, ball's Y speed.
+// Plays a frame, left button over cell (0, 1), F2 held; prints shown meshes' initials, ball's Y speed.
 using UnityEngine;
 
 static class Example {
@@ -19,7 +19,7 @@ static class Example {
 		GameObject ball = new ("Ball") { parent = maze };
 		var body = ball.AddComponent<Rigidbody> ();
 		ball.AddComponent<Acceleration> ().direction = new (0, -50, 0);
-		Input.mousePosition = new (2, 2, 0);
+		Input.mousePosition = new (0, 2, 0);
 		Input.held = [0, KeyCode.F2];
 		foreach (var message in new[] { "Awake", "Start", "FixedUpdate", "Update" })
 			foreach (var script in maze.GetComponentsInChildren<MonoBehaviour> ()) script.SendMessage (message);

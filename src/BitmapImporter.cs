@@ -43,8 +43,8 @@ public class BitmapImporter : MonoBehaviour {
 	}
 
 	IEnumerator SpawnCells() {
-		for (int iZ = 0; iZ < Width; iZ++) {
-			for (int iX = 0; iX < Height; iX++) {
+		for (int iZ = 0; iZ < Height; iZ++) {
+			for (int iX = 0; iX < Width; iX++) {
 				SpawnCell(iX, 0, iZ);
 			}
 			// Yield once per row so large grids spread over several frames.
