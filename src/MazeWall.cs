@@ -1,4 +1,4 @@
-// Maze cell.
+// A cell.
 using UnityEngine;
 
 public class MazeWall : MonoBehaviour {
